@@ -652,7 +652,7 @@ namespace valdaNia
             // 
             // lbStockPrice
             // 
-            this.lbStockPrice.Font = new System.Drawing.Font("Tahoma", 48F, System.Drawing.FontStyle.Bold);
+            this.lbStockPrice.Font = new System.Drawing.Font("Tahoma", 44F, System.Drawing.FontStyle.Bold);
             this.lbStockPrice.Location = new System.Drawing.Point(3, 165);
             this.lbStockPrice.Name = "lbStockPrice";
             this.lbStockPrice.Size = new System.Drawing.Size(315, 70);
