@@ -58,7 +58,7 @@ namespace valdaNia.Tests
         {
             try
             {
-                if (watch.Elapsed.TotalSeconds > 60)
+                if (watch.Elapsed.TotalSeconds > 30)
                     throw new TimeoutException(steps.Count + " steps left");
                 Action act = steps.Count > 0 ? steps[0]() : null;
                 if (act != null) steps.RemoveAt(0);
@@ -71,19 +71,19 @@ namespace valdaNia.Tests
             }
         }
 
-        // The forms are closed so that every modal loop ends.
+        // Ends the kiosk's message loop, with every dialog open in it.
         private void Fail(Exception e)
         {
             error = error ?? e;
             steps.Clear();
-            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Close();
+            Application.ExitThread();
         }
 
         public void Dispose()
         {
             timer.Dispose();
             invoker.Dispose();
-            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Close();
+            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Dispose();
             Constants.FBConn?.Close();
         }
 
@@ -102,13 +102,13 @@ namespace valdaNia.Tests
             Assert.Empty(steps);
         }
 
-        /// <summary>Runs act on the top form once it is a T (and ready says so).</summary>
+        /// <summary>Runs act on the top form once it is a T, active as for a user, and ready says so.</summary>
         protected void On<T>(Action<T> act, Func<T, bool> ready = null) where T : Form
         {
             steps.Add(() =>
             {
                 T f = Application.OpenForms.Cast<Form>().LastOrDefault() as T;
-                return f != null && f.Visible && (ready == null || ready(f)) ? () => act(f) : (Action)null;
+                return f != null && f.Visible && Form.ActiveForm == f && (ready == null || ready(f)) ? () => act(f) : (Action)null;
             });
         }
 
