@@ -8,7 +8,7 @@ cd "$(dirname "$0")"
 
 missing=""
 for p in mono-devel xvfb matchbox-window-manager firebird3.0-server firebird3.0-utils; do
-  dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"
+  dpkg-query -W -f '${Status}' "$p" 2>/dev/null | grep -q "ok installed" || missing="$missing $p"
 done
 if [ -n "$missing" ]; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing >/dev/null
