@@ -26,6 +26,8 @@ namespace valdaNia.Tests
         private readonly Timer timer = new Timer();
         private readonly Control invoker = new Control();
         private bool pending;
+        private Form seen;
+        private readonly Stopwatch seenFor = new Stopwatch();
         private readonly Stopwatch watch = Stopwatch.StartNew();
         private Exception error;
 
@@ -102,13 +104,18 @@ namespace valdaNia.Tests
             Assert.Empty(steps);
         }
 
-        /// <summary>Runs act on the top form once it is a T, active as for a user, and ready says so.</summary>
+        /// <summary>
+        /// Runs act on the top form once it is a T and ready says so, and has been active for 0.3 s
+        /// as for a user: the window manager's activation events then have come.
+        /// </summary>
         protected void On<T>(Action<T> act, Func<T, bool> ready = null) where T : Form
         {
             steps.Add(() =>
             {
                 T f = Application.OpenForms.Cast<Form>().LastOrDefault() as T;
-                return f != null && f.Visible && Form.ActiveForm == f && (ready == null || ready(f)) ? () => act(f) : (Action)null;
+                if (f == null || !f.Visible || Form.ActiveForm != f) return null;
+                if (f != seen) { seen = f; seenFor.Restart(); }
+                return seenFor.ElapsedMilliseconds >= 300 && (ready == null || ready(f)) ? () => act(f) : (Action)null;
             });
         }
 
