@@ -21,14 +21,17 @@ until (exec 3<>/dev/tcp/127.0.0.1/3050) 2>/dev/null; do sleep 1; done
 echo "create database 'localhost:/tmp/sysdba-$$.fdb'; alter user sysdba password 'masterkey'; drop database;" \
   | isql-fb -q -user SYSDBA -password "$ISC_PASSWORD" >/dev/null 2>&1 || true
 
-# A window manager, as on the device, makes the forms' Activated events come.
-if [ -z "${DISPLAY:-}" ]; then
-  export DISPLAY=:99
-  if [ ! -e /tmp/.X11-unix/X99 ]; then
-    setsid Xvfb :99 -screen 0 1024x768x24 >/dev/null 2>&1 &
-    sleep 2
-    setsid matchbox-window-manager -use_titlebar no >/dev/null 2>&1 &
-  fi
+# A window manager, as on the device, makes the forms' Activated events come. The tests, and a
+# start without a DISPLAY, get an X server of their own on a free display, ended with the script.
+if [ -z "${DISPLAY:-}" ] || [ "${1:-}" = test ]; then
+  exec 3< <(exec Xvfb -displayfd 1 -screen 0 1024x768x24 2>/dev/null)
+  xvfb=$!
+  read -r n <&3
+  export DISPLAY=:$n
+  echo "Xvfb on $DISPLAY" >&2
+  matchbox-window-manager -use_titlebar no >/dev/null 2>&1 &
+  trap "kill $! $xvfb 2>/dev/null" EXIT
+  sleep 1
 fi
 
 db=$PWD/db
@@ -42,7 +45,8 @@ createdb Shop.fdb shop.sql
 createdb Login.gdb login.sql
 
 if [ "${1:-}" = test ]; then
-  exec dotnet test tests/valdaNia.Tests.csproj -nologo
+  dotnet test tests/valdaNia.Tests.csproj -nologo
+  exit
 fi
 dotnet build valdaNia.csproj -nologo -v q
-exec mono bin/Debug/net48/valdaNia.exe
+mono bin/Debug/net48/valdaNia.exe
