@@ -1,8 +1,8 @@
 #!/usr/bin/env bash
 # Starts the price checker under Mono ("bash run.sh"; each line typed is a scanned barcode), or
 # builds it and runs its tests ("bash run.sh test"). Installs the Debian packages that are
-# missing, starts Firebird with SYSDBA/masterkey and, without a DISPLAY, Xvfb, and creates the
-# shop's stand-in databases from stubs/: db/ where they are missing, tests/db/ anew for the tests.
+# missing, starts Firebird with SYSDBA/masterkey and, for the tests or without a DISPLAY, Xvfb, and
+# creates the shop's stand-in databases from stubs/: db/ where they are missing, tests/db/ anew for the tests.
 set -euo pipefail
 cd "$(dirname "$0")"
 
