@@ -30,6 +30,7 @@ namespace valdaNia.Tests
         private readonly Stopwatch seenFor = new Stopwatch();
         private readonly Stopwatch watch = Stopwatch.StartNew();
         private Exception error;
+        private readonly System.Threading.ThreadExceptionEventHandler crash;
 
         protected FormsTest()
         {
@@ -38,9 +39,14 @@ namespace valdaNia.Tests
             // The reader stand-in must not wait on the test host's own standard input.
             Console.SetIn(new StringReader(""));
             invoker.CreateControl();
+            // An exception that escapes the program's event handlers ends the test, as it ends the program.
+            crash = (s, e) => Fail(e.Exception);
+            Application.ThreadException += crash;
             timer.Interval = 50;
             timer.Tick += delegate
             {
+                // After a failure each tick closes the top form, until the kiosk's has closed.
+                if (error != null) { Application.OpenForms.Cast<Form>().LastOrDefault()?.Close(); return; }
                 // The step runs from the message loop, not from the tick: a modal dialog that it
                 // opens then still gets ticks.
                 Action act = pending ? null : Next();
@@ -73,16 +79,16 @@ namespace valdaNia.Tests
             }
         }
 
-        // Ends the kiosk's message loop, with every dialog open in it.
+        // Ends the steps; the ticks then close the forms.
         private void Fail(Exception e)
         {
             error = error ?? e;
             steps.Clear();
-            Application.ExitThread();
         }
 
         public void Dispose()
         {
+            Application.ThreadException -= crash;
             timer.Dispose();
             invoker.Dispose();
             foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Dispose();
