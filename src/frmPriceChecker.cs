@@ -184,10 +184,12 @@ namespace valdaNia
            
             try
             {
-                // The connection is created once and kept in Constants.FBConn. Later calls reuse
-                // it and return true without reconnecting.
-                if (Constants.FBConn == null)
+                // The connection is kept in Constants.FBConn. A later call reuses it only while it
+                // is open to the same database; else it is replaced.
+                if (Constants.FBConn == null || Constants.FBConn.State != ConnectionState.Open || Constants.FBConn.ConnectionString != connectionString)
                 {
+                    if (Constants.FBConn != null)
+                        Constants.FBConn.Dispose();
                     Constants.FBConn = new FbConnection(connectionString);
                     Constants.FBConn.Open();
 
@@ -229,6 +231,7 @@ namespace valdaNia
 
                     _ds = new DataSet();
                     _da.Fill(_ds);
+                    _cmd.Dispose();
 
                 } catch (Exception E) {
                     //If error ocurs show message
@@ -240,9 +243,16 @@ namespace valdaNia
                     // error.
                     FbDataAdapter _da = new FbDataAdapter(_cmd);
                     DataSet _dsProc = new DataSet();
-                    _da.Fill(_dsProc);
+                    try
+                    {
+                        _da.Fill(_dsProc);
+                    }
+                    catch (Exception)
+                    {
+                        // The connection itself failed; the first error is shown below.
+                    }
 
-                    Boolean bNotFound = _dsProc.Tables[0].Rows.Count == 0;
+                    Boolean bNotFound = _dsProc.Tables.Count > 0 && _dsProc.Tables[0].Rows.Count == 0;
 
                     if (bNotFound)
                         MessageBox.Show("Грешка при четене от базата данни: Липсва процедура 'Get_Stock_By_Barcode'!\n\nОбновете базата данни.",
@@ -493,6 +503,8 @@ namespace valdaNia
         private void StopbarcodeScanner()
         {
             // The read is stopped before the handlers are detached and the reader is terminated.
+            // There is no reader when the connection failed at start.
+            if (BarcodeScanner == null) return;
             BarcodeScanner.StopRead();
             BarcodeScanner.DetachStatusNotify();
             BarcodeScanner.DetachReadNotify();
@@ -517,8 +529,9 @@ namespace valdaNia
         /// </summary>
         private void Form1_Activated(object sender, System.EventArgs e)
         {
-            // Regaining focus in normal mode clears the display and restarts the read.
-            if (bNormalMode)
+            // Regaining focus in normal mode clears the display and restarts the read, if a reader
+            // was started.
+            if (bNormalMode && BarcodeScanner != null)
                 ResetTimer();
         }
 
@@ -567,9 +580,11 @@ namespace valdaNia
                 case DialogResult.Cancel:
                     {
                         // The reader is fully re-initialised after the settings are reloaded from
-                        // file. SetVisibality then applies the reloaded ShowStockQuant flag.
+                        // file and connected to the database they name. SetVisibality then applies
+                        // the reloaded ShowStockQuant flag.
                         StopbarcodeScanner();
                         LoadSettings();
+                        ConnectToFB();
                         StartBarcodeScanner();
                         SetVisibality();
                         break;

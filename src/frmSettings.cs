@@ -20,18 +20,17 @@ namespace valdaNia
         private void btTestConnection_Click(object sender, EventArgs e)
         {
             // IndexOf must be greater than zero, so the path needs at least one character before
-            // "LOGIN.GDB"; the comparison is case-insensitive because the text is upper-cased
-            // first.
-            if (tbLoginDBPath.Text.ToUpper().IndexOf("LOGIN.GDB") <= 0)
+            // "LOGIN.GDB", and a host before the first ":"; the comparison is case-insensitive
+            // because the text is upper-cased first.
+            if (tbLoginDBPath.Text.ToUpper().IndexOf("LOGIN.GDB") <= 0 || tbLoginDBPath.Text.IndexOf(":") <= 0)
             {
                 MessageBox.Show("Не е зададен път до системната база данни 'Login.gdb' или избраната база данни не е 'Login.gdb'!", "Невалидни данни", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 return;
             }
 
-            // In setup mode this method creates its own wait form; in normal mode the form opened
-            // by tmrLoadSettings_Tick is reused, so fmWait is null if this runs in normal mode
-            // outside that tick.
-            if ((StartMode)Tag == StartMode.smStartSetup)
+            // A button press creates its own wait form; the load from tmrLoadSettings_Tick (sender
+            // null) reuses the form opened there.
+            if (sender != null)
             {
                 fmWait = new frmWait();
                 fmWait.Show();
@@ -57,8 +56,18 @@ namespace valdaNia
                           "Port=3050;Dialect=3;Charset=WIN1251;Role=;Connection lifetime=0;Connection timeout=15;" +
                           "Pooling=True;Packet Size=8192;Server Type=0"; 
             
-            Constants.FBConn = new FirebirdSql.Data.FirebirdClient.FbConnection(ConnectStr);
-            Constants.FBConn.Open();
+            try
+            {
+                Constants.FBConn = new FirebirdSql.Data.FirebirdClient.FbConnection(ConnectStr);
+                Constants.FBConn.Open();
+            }
+            catch (Exception E)
+            {
+                if (sender != null)
+                    fmWait.Close();
+                MessageBox.Show("Не мога да се свържа със системната база данни!\n\n" + E.Message);
+                return;
+            }
 
             fmWait.Update();
             
@@ -73,14 +82,15 @@ namespace valdaNia
 
             DataSet ds = new DataSet();
             FbDA.Fill(ds);
+            fbCommand.Dispose();
 
             fmWait.Update();
 
             bool blResult = false;
+            // Each load replaces the list.
+            cbDatabases.Items.Clear();
             if (ds.Tables[0].Rows.Count > 0)
             {
-                // Items are appended without clearing the combo box, so each load adds the list
-                // again after any earlier entries.
                 for (int j = 0; j < ds.Tables[0].Rows.Count; j++)
                 {
                     TDatabases database = new TDatabases();
@@ -93,7 +103,7 @@ namespace valdaNia
             }
 
             // От начален екран - не затварям fmWait и не отварям MessageBox
-            if ((StartMode)Tag == StartMode.smStartNormal)
+            if (sender == null)
                 return;
 
             fmWait.Close();
@@ -158,12 +168,14 @@ namespace valdaNia
         private void cbDatabases_SelectedValueChanged(object sender, EventArgs e)
         {
             // This cast depends on every item being a TDatabases, as btTestConnection_Click adds
-            // them.
+            // them. A cleared list selects nothing.
+            if (cbDatabases.SelectedIndex < 0) return;
             Constants.CurrentDB = ((TDatabases)cbDatabases.Items[cbDatabases.SelectedIndex]).Path;
         }
 
         private void cbObjects_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (cbObjects.SelectedIndex < 0) return;
             Constants.CurrentObjectID = ((TObjects)cbObjects.Items[cbObjects.SelectedIndex]).ID;
         }
 
@@ -236,7 +248,7 @@ namespace valdaNia
 
         private void btLoadObjects_Click(object sender, EventArgs e)
         {
-            if ((StartMode)Tag == StartMode.smStartSetup)
+            if (sender != null)
             {
                 fmWait = new frmWait();
                 fmWait.Show();
@@ -244,10 +256,12 @@ namespace valdaNia
 
             fmWait.Update();
 
-            // FBConn is assumed open from the login database; it is replaced by a connection to
-            // Constants.CurrentDB.
-            Constants.FBConn.Close();
-            Constants.FBConn.Dispose();
+            // FBConn, if any, is replaced by a connection to Constants.CurrentDB.
+            if (Constants.FBConn != null)
+            {
+                Constants.FBConn.Close();
+                Constants.FBConn.Dispose();
+            }
 
             fmWait.Update();
 
@@ -255,8 +269,18 @@ namespace valdaNia
                           "Port=3050;Dialect=3;Charset=WIN1251;Role=;Connection lifetime=0;Connection timeout=15;" +
                           "Pooling=True;Packet Size=8192;Server Type=0";
 
-            Constants.FBConn = new FirebirdSql.Data.FirebirdClient.FbConnection(ConnectStr);
-            Constants.FBConn.Open();
+            try
+            {
+                Constants.FBConn = new FirebirdSql.Data.FirebirdClient.FbConnection(ConnectStr);
+                Constants.FBConn.Open();
+            }
+            catch (Exception E)
+            {
+                if (sender != null)
+                    fmWait.Close();
+                MessageBox.Show("Грешка при зареждане на складовете\n\n" + E.Message);
+                return;
+            }
 
             fmWait.Update();
 
@@ -270,10 +294,12 @@ namespace valdaNia
 
             DataSet ds = new DataSet();
             FbDA.Fill(ds);
+            fbCommand.Dispose();
 
             fmWait.Update();
 
             bool blResult = false; 
+            cbObjects.Items.Clear();
             if (ds.Tables[0].Rows.Count > 0)
             {
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -289,7 +315,7 @@ namespace valdaNia
             }
 
             // От начален екран - не затварям fmWait и не отварям MessageBox
-            if ((StartMode)Tag == StartMode.smStartNormal)
+            if (sender == null)
                 return;
 
             fmWait.Close();

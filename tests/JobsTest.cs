@@ -25,13 +25,16 @@ namespace valdaNia.Tests
             string currentDB = null;
             On<frmSettings>(f => { Find(f, "tbLoginDBPath").Text = "localhost:" + Db + "/Shop.fdb"; Click(f, "btTestConnection"); });
             Answer();
+            On<frmSettings>(f => { Find(f, "tbLoginDBPath").Text = "localhost:" + Db + "/Gone/Login.gdb"; Click(f, "btTestConnection"); });
+            Answer();
             On<frmSettings>(f => Find(f, "tbLoginDBPath").Focus());
             On<frmSettings>(f => keyboard = ((InputPanel)typeof(frmSettings).GetField("ipKeyboard", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Enabled);
             ChooseDatabase();
             On<frmSettings>(f => { currentDB = Constants.CurrentDB; Click(f, "btClose"); });
             Run();
-            Assert.Equal(new[] { "Не е зададен път до системната база данни 'Login.gdb' или избраната база данни не е 'Login.gdb'!",
-                "Базите данни са заредени успешно." }, Messages);
+            Assert.Equal("Не е зададен път до системната база данни 'Login.gdb' или избраната база данни не е 'Login.gdb'!", Messages[0]);
+            Assert.StartsWith("Не мога да се свържа със системната база данни!", Messages[1]);
+            Assert.Equal("Базите данни са заредени успешно.", Messages[2]);
             Assert.True(keyboard);
             Assert.Equal(Db + "/Shop.fdb", currentDB);
         }
@@ -41,6 +44,9 @@ namespace valdaNia.Tests
         {
             string[] warehouses = null;
             int objectID = -1;
+            On<frmSettings>(f => { ((TabControl)Find(f, "tcSettings")).SelectedIndex = 1; Click(f, "btLoadObjects"); });
+            Answer();
+            On<frmSettings>(f => ((TabControl)Find(f, "tcSettings")).SelectedIndex = 0);
             ChooseDatabase();
             On<frmSettings>(f => { ((TabControl)Find(f, "tcSettings")).SelectedIndex = 1; Click(f, "btLoadObjects"); });
             Answer();
@@ -54,6 +60,7 @@ namespace valdaNia.Tests
                 Click(f, "btClose");
             });
             Run();
+            Assert.StartsWith("Грешка при зареждане на складовете", Messages[0]);
             Assert.Equal(new[] { "Магазин Център", "Склад Запад" }, warehouses);
             Assert.Equal(2, objectID);
         }
@@ -125,6 +132,26 @@ namespace valdaNia.Tests
         }
 
         [Fact]
+        public void AWorkingDatabaseThatCantBeOpenedIsReportedAtStartAndAtEachScan()
+        {
+            WriteSettings("Gone.fdb", false, false);
+            Answer();
+            Press("btSettings");
+            On<frmPass>(f => { Find(f, "tbPass").Text = "1234"; Click(f, "btOK"); });
+            Answer();
+            On<frmSettings>(f => Click(f, "btClose"));
+            Answer();
+            Scan(Bread);
+            Answer();
+            Press("btExit");
+            Run();
+            Assert.Contains("Gone.fdb", Messages[0]);
+            Assert.StartsWith("Грешка при зареждане на складовете", Messages[1]);
+            Assert.Contains("Gone.fdb", Messages[2]);
+            Assert.StartsWith("Непозната грешка: ", Messages[3]);
+        }
+
+        [Fact]
         public void SettingsNeedThePasswordAndTheKioskReloadsThemOnClose()
         {
             string[] chosen = null;
@@ -142,12 +169,14 @@ namespace valdaNia.Tests
                 Click(f, "btSaveSettings");
             }, f => ((ComboBox)Find(f, "cbObjects")).SelectedIndex >= 0);
             Answer();
+            On<frmSettings>(f => Click(f, "btTestConnection"));
+            Answer();
             On<frmSettings>(f => Click(f, "btClose"));
             Scan(Bread);
             Read(shown);
             Press("btExit");
             Run();
-            Assert.Equal(new[] { "Грешна парола!", "Настройките са запаметени успешно." }, Messages);
+            Assert.Equal(new[] { "Грешна парола!", "Настройките са запаметени успешно.", "Базите данни са заредени успешно." }, Messages);
             Assert.Equal(new[] { "Магазин", "Магазин Център" }, chosen);
             Assert.Equal("Хляб Добруджа", shown[0][0]);
             Assert.Equal("False", shown[0][5]);
