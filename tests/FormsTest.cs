@@ -45,8 +45,15 @@ namespace valdaNia.Tests
             timer.Interval = 50;
             timer.Tick += delegate
             {
-                // After a failure each tick closes the top form, until the kiosk's has closed.
-                if (error != null) { Application.OpenForms.Cast<Form>().LastOrDefault()?.Close(); return; }
+                // After a failure each tick closes the top form, until the kiosk's has closed. A form
+                // that is not modal is disposed as well, as Mono may refuse to close it.
+                if (error != null)
+                {
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault();
+                    top?.Close();
+                    if (top != null && !top.Modal) top.Dispose();
+                    return;
+                }
                 // The step runs from the message loop, not from the tick: a modal dialog that it
                 // opens then still gets ticks.
                 Action act = pending ? null : Next();
