@@ -12,6 +12,16 @@ namespace valdaNia
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Under Mono a form that is not modal ignores Close while another, modal form is the
+        /// active one, as the settings dialog may be again after a message box; the wait form is
+        /// disposed instead, which closes it in any case.
+        /// </summary>
+        public new void Close()
+        {
+            Dispose();
+        }
+
         private void InitializeComponent()
         {
             this.lbWait = new System.Windows.Forms.Label();
