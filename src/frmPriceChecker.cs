@@ -149,13 +149,12 @@ namespace valdaNia
         /// </summary>
         private DialogResult OpenSettings(StartMode Mode)
         {
-            DialogResult ret = DialogResult.Cancel;
             frmSettings dlg = new frmSettings();
             try
             {
                 dlg.Tag = Mode;
                 // The finally closes the dialog only after ShowDialog has returned its result.
-                return ret = dlg.ShowDialog();
+                return dlg.ShowDialog();
             }
             finally
             {
