@@ -362,8 +362,7 @@ namespace valdaNia
                         break;
                     }
                 // Lost communication with the reader; Reconnect
-                case Symbol.Results.
-                     E_SCN_READERCONNECTIONLOST:
+                case Symbol.Results.E_SCN_READERCONNECTIONLOST:
                     {
                         // Here the read is restarted without stopping it first.
                         BarcodeScanner.StartRead(true);
