@@ -55,7 +55,7 @@ namespace valdaNia
         public frmPriceChecker()
         {
             InitializeComponent();
-            // The settings object must exist before Form1_Load runs, because LoadSettings reads
+            // The settings object must exist before frmPriceChecker_Load runs, because LoadSettings reads
             // every value through it.
             Constants.SettingsFile = new CSettings(Constants.SettingsFileName);
         }
@@ -123,7 +123,7 @@ namespace valdaNia
         {
             Boolean Result = false;
             // Only OK with complete settings returns true. Cancel, or any other result, returns
-            // false, and Form1_Load then closes the form.
+            // false, and frmPriceChecker_Load then closes the form.
             switch (OpenSettings(StartMode.smStartSetup))
             {
                 // cancel - leave settings as is
@@ -436,7 +436,7 @@ namespace valdaNia
         /// <summary>
         /// On main form load
         /// </summary>
-        private void Form1_Load(object sender, System.EventArgs e)
+        private void frmPriceChecker_Load(object sender, System.EventArgs e)
         {
             frmSplash _frmS = new frmSplash();
             try
@@ -512,7 +512,7 @@ namespace valdaNia
         /// <summary>
         /// Activation/deactivation - On form deactivation (stop barcode reader)
         /// </summary>
-        private void Form1_Deactivate(object sender, System.EventArgs e)
+        private void frmPriceChecker_Deactivate(object sender, System.EventArgs e)
         {
             // In normal mode any loss of focus tears the reader down, for example when the
             // password or settings dialog opens. Callers of those dialogs must start the scanner
@@ -525,7 +525,7 @@ namespace valdaNia
         /// <summary>
         /// Activation/deactivation  - On form activation (reset data, restart barcode reader)
         /// </summary>
-        private void Form1_Activated(object sender, System.EventArgs e)
+        private void frmPriceChecker_Activated(object sender, System.EventArgs e)
         {
             // Regaining focus in normal mode clears the display and restarts the read, if a reader
             // was started.
@@ -536,7 +536,7 @@ namespace valdaNia
         /// <summary>
         /// On Closing form (Show taskbar, disconnect from database)
         /// </summary>
-        private void Form1_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmPriceChecker_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // The taskbar is restored and the connection is closed only in normal mode. Setup mode
             // never hid the taskbar.
@@ -549,7 +549,7 @@ namespace valdaNia
         /// <summary>
         /// On timer event
         /// </summary>
-        private void timer1_Tick(object sender, System.EventArgs e)
+        private void tmrReset_Tick(object sender, System.EventArgs e)
         {
             // Disabling the timer first makes each scan produce exactly one reset.
             tmrReset.Enabled = false;
@@ -693,7 +693,7 @@ namespace valdaNia
             // tmrReset
             // 
             this.tmrReset.Interval = 10000;
-            this.tmrReset.Tick += new System.EventHandler(this.timer1_Tick);
+            this.tmrReset.Tick += new System.EventHandler(this.tmrReset_Tick);
             // 
             // btSettings
             // 
@@ -751,10 +751,10 @@ namespace valdaNia
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "frmPriceChecker";
             this.Text = "Garvarix";
-            this.Deactivate += new System.EventHandler(this.Form1_Deactivate);
-            this.Load += new System.EventHandler(this.Form1_Load);
-            this.Activated += new System.EventHandler(this.Form1_Activated);
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.Form1_Closing);
+            this.Deactivate += new System.EventHandler(this.frmPriceChecker_Deactivate);
+            this.Load += new System.EventHandler(this.frmPriceChecker_Load);
+            this.Activated += new System.EventHandler(this.frmPriceChecker_Activated);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.frmPriceChecker_Closing);
             this.ResumeLayout(false);
         }
     }
