@@ -7,7 +7,7 @@ using Xunit;
 
 namespace valdaNia.Tests
 {
-    public class JobsTest : FormsTest
+    public class PriceCheckerTest : FormsTest
     {
         [Fact]
         public void FirstStartOpensTheSetupDialogAndClosingItEndsTheProgram()
