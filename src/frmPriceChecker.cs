@@ -55,8 +55,8 @@ namespace valdaNia
         public frmPriceChecker()
         {
             InitializeComponent();
-            // The settings object must exist before frmPriceChecker_Load runs, because LoadSettings reads
-            // every value through it.
+            // The settings object must exist before frmPriceChecker_Load runs, because LoadSettings
+            // reads every value through it.
             Constants.SettingsFile = new CSettings(Constants.SettingsFileName);
         }
 
